@@ -1,0 +1,153 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Compression;
+using System.Net;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+
+namespace VbDnld
+{
+    public partial class Versiune : Form
+    {
+        private static bool whide;
+        private static string AdresaSite = "";
+        private static string fldSite = "";
+        private static string fisdnd = "";
+        private static string adrDestinatie = "";
+        private static string Mod = "";
+
+        public Versiune(string ass,string fld,string fss,string dst,string uss,string pss,string whh)
+        {
+            InitializeComponent();
+            
+            AdresaSite = ass;
+            fldSite = fld;
+            fisdnd = fss;
+            adrDestinatie = dst;
+            Mod = uss;
+
+            whide = (whh == "T")? true : false;
+            if (whide)
+            {
+                this.Hide();
+            }
+            TopLevel = true;
+        }
+
+        private void Versiune_Load(object sender, EventArgs e)
+        {
+            if (Mod == "extrag")
+            {
+                Dezarhivez();
+                Application.Exit();
+
+            }
+
+            if (whide)
+            {
+                btVersiune_Click(null, null);
+                Application.Exit();
+            }
+
+            lbInstallVersion.Text += fisdnd.Replace(".EXE","");
+        }
+
+        private void Dezarhivez()
+        {
+            try
+            {
+                string fisDest = adrDestinatie + fisdnd;
+                Directory.SetCurrentDirectory(adrDestinatie);
+                Process p = Process.Start(fisdnd);
+                p.WaitForExit();
+
+            }
+            catch (Exception ae)
+            {
+                MessageBox.Show("1 " + ae.ToString());
+            }
+
+            try
+            {
+                string aAA = System.IO.Path.GetDirectoryName(adrDestinatie);
+                Directory.SetCurrentDirectory(adrDestinatie + "files");
+                Process p = Process.Start("callelio.exe");
+
+                Process[] pr = Process.GetProcessesByName("DnldXX");
+                foreach (var prs in pr)
+                {
+                    String dd = prs.MainModule.FileName.ToUpper();
+                    string ddd =  (aAA + "\\DnldXX.exe").ToUpper();
+                    if (dd == ddd)
+                    {
+                        prs.Kill();
+                    }
+
+                }
+            }
+            catch (Exception ae)
+            {
+                MessageBox.Show("2 " + ae.ToString());
+            }
+
+        }
+
+        private void btVersiune_Click(object sender, EventArgs e)
+        {
+            Task.Run(()=>DownloadMeSite(fldSite,fisdnd)).Wait();
+            
+        }
+
+        public async Task DownloadMeSite(string foldSite, string fisDnld)
+        {
+            try
+            {
+                if (fnet.AmNet() == false)
+                {
+                    MessageBox.Show("Nu există conexiune la internet!" + Environment.NewLine + " Verificați...", "Eroare", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+
+                string adrFile = AdresaSite + foldSite + "/";
+                string fiDescarcat = adrDestinatie + fisDnld;
+
+                var fiSite = adrFile + fisDnld;
+
+                try
+                {
+                    System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+                    System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
+                    using (System.Net.Http.HttpResponseMessage response = await client.GetAsync(fiSite))
+                    {
+                        if (response.IsSuccessStatusCode)
+                        {
+                            using (Stream contentStream = await response.Content.ReadAsStreamAsync())
+                            using (FileStream fileStream = File.Create(fiDescarcat))
+                                await contentStream.CopyToAsync(fileStream);
+                        }
+                        else
+                            MessageBox.Show(string.Format("Descarcare esuata [{0}]. Status code: {1}", fiSite, response.StatusCode),
+                                "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
+            }
+
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+                throw;
+            }
+        }
+
+        private void btIesire_Click(object sender, EventArgs e)
+        {
+
+        }
+    }
+}
