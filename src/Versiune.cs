@@ -147,7 +147,7 @@ namespace VbDnld
 
         private void btIesire_Click(object sender, EventArgs e)
         {
-
+            Close();
         }
     }
 }

@@ -21,6 +21,15 @@ namespace VbDnld.Teste
         }
 
         [Fact]
+        public void RenuntInchideFereastra()
+        {
+            var f = new Versiune("http://127.0.0.1:1/", "setup", "KIT.EXE", Folder() + "/", "-", "", "F");
+            f.Show();
+            ((Button)f.Controls["btIesire"]).PerformClick();
+            Assert.True(f.IsDisposed);
+        }
+
+        [Fact]
         public void ExtragRuleazaSetupulSiProgramul()
         {
             string dst = Folder();
