@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -9,14 +12,75 @@ using Xunit;
 
 namespace VbDnld.Teste
 {
-    public class TesteDnld
+    // The update site: stubs/site.py on a free port, over a folder that holds setup/KIT.EXE; the process's
+    // web requests, and those of the programs it starts, go to it through http_proxy.
+    public sealed class SiteLocal : IDisposable
     {
+        public readonly string Dosar = TesteDnld.Folder();
+        public readonly byte[] Kit = new byte[300000];
+        public readonly string Adresa;
+        readonly Process server;
+
+        public SiteLocal()
+        {
+            new Random(5).NextBytes(Kit);
+            Directory.CreateDirectory(Path.Combine(Dosar, "setup"));
+            File.WriteAllBytes(Path.Combine(Dosar, "setup", "KIT.EXE"), Kit);
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            Adresa = "http://127.0.0.1:" + port + "/";
+            server = Process.Start(new ProcessStartInfo("python3", Stubs("site.py") + " " + port + " " + Dosar) { UseShellExecute = false });
+            Assert.True(TesteDnld.Asteapta(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } }));
+            Environment.SetEnvironmentVariable("http_proxy", Adresa);
+        }
+
+        static string Stubs(string fisier, [CallerFilePath] string teste = "")
+        {
+            return Path.Combine(Path.GetDirectoryName(teste), "..", "stubs", fisier);
+        }
+
+        public void Dispose()
+        {
+            server.Kill();
+        }
+    }
+
+    public class TesteDnld : IClassFixture<SiteLocal>
+    {
+        readonly SiteLocal site;
+
+        public TesteDnld(SiteLocal site)
+        {
+            this.site = site;
+        }
+
         [Fact]
         public void FereastraArataVersiunea()
         {
             var f = new Versiune("http://127.0.0.1:1/", "setup", "KIT.EXE", Folder() + "/", "-", "", "F");
             f.Show();
             Assert.Equal("Versiune disponibila:KIT", f.Controls["lbInstallVersion"].Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void StartulAscunsDescarcaFisierul()
+        {
+            string dst = Folder();
+            Porneste(site.Adresa, "setup", "KIT.EXE", dst + "/", "-", "-", "T");
+            Assert.Equal(site.Kit, File.ReadAllBytes(Path.Combine(dst, "KIT.EXE")));
+        }
+
+        [Fact]
+        public void InstalezDescarcaFisierul()
+        {
+            string dst = Folder();
+            var f = new Versiune(site.Adresa, "setup", "KIT.EXE", dst + "/", "-", "", "F");
+            f.Show();
+            ((Button)f.Controls["btVersiune"]).PerformClick();
+            Assert.Equal(site.Kit, File.ReadAllBytes(Path.Combine(dst, "KIT.EXE")));
             f.Close();
         }
 
@@ -55,14 +119,14 @@ namespace VbDnld.Teste
             Assert.True(p.WaitForExit(60000));
         }
 
-        static bool Asteapta(Func<bool> conditie)
+        internal static bool Asteapta(Func<bool> conditie)
         {
             for (int i = 0; i < 100 && !conditie(); i++)
                 Thread.Sleep(100);
             return conditie();
         }
 
-        static string Folder()
+        internal static string Folder()
         {
             string cale = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(cale);
