@@ -94,6 +94,35 @@ namespace VbDnld.Teste
         }
 
         [Fact]
+        public void DescNetAduceFisierul()
+        {
+            string fisier = Path.Combine(Folder(), "KIT.EXE");
+            var d = new DescNet(site.Adresa + "setup/KIT.EXE", fisier);
+            d.ShowDialog();
+            Assert.False(d.PassNuiNet || d.PassDEsuat);
+            Assert.Equal(site.Kit, File.ReadAllBytes(fisier));
+        }
+
+        [Fact]
+        public void DescNetFaraDestinatieDaTextul()
+        {
+            File.WriteAllText(Path.Combine(site.Dosar, "setup", "versiune.txt"), "2.0.1");
+            var d = new DescNet(site.Adresa + "setup/versiune.txt", "");
+            d.ShowDialog();
+            Assert.Equal("2.0.1", d.PasString);
+        }
+
+        [Fact]
+        public void WprogresOpresteBaraLa100()
+        {
+            var w = new Wprogres("Se instaleaza");
+            w.Show();
+            w.UpdateProgressBar(150);
+            Assert.Equal(100, ((ProgressBar)w.Controls["progressBar"]).Value);
+            w.Close();
+        }
+
+        [Fact]
         public void ExtragRuleazaSetupulSiProgramul()
         {
             string dst = Folder();
