@@ -62,6 +62,7 @@ namespace VbDnld
             {
                 PassDEsuat = true;
                 MessageBox.Show(ex.ToString());
+                Close();
             }
         }
 
@@ -78,6 +79,7 @@ namespace VbDnld
             {
                 PassDEsuat = true;
                 MessageBox.Show(ex.ToString());
+                Close();
             }
         }
 
@@ -94,6 +96,8 @@ namespace VbDnld
                 MessageBox.Show("Descărcare anulată!");
                 PassDEsuat = true;
             }
+            else if (e.Error != null)
+                PassDEsuat = true;
             else
             {
                 lb.Text = "Descărcare completă";
@@ -112,14 +116,23 @@ namespace VbDnld
                 MessageBox.Show("Descărcare anulată!");
                 PassDEsuat = true;
             }
+            else if (e.Error != null)
+                PassDEsuat = true;
             else
             {
                 lb.Text = "Descărcare completă";
                 PasString = e.Result;
 
-                System.IO.StreamWriter w = new System.IO.StreamWriter(@"d:\HtmlString.txt");
-                w.WriteLine(PasString);
-                w.Close();
+                try
+                {
+                    System.IO.StreamWriter w = new System.IO.StreamWriter(@"d:\HtmlString.txt");
+                    w.WriteLine(PasString);
+                    w.Close();
+                }
+                catch (Exception)
+                {
+                    // the copy is not needed: the text is in PasString
+                }
             }
 
             cronometru.Interval = 1000;

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Net;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -42,6 +43,7 @@ namespace VbDnld
             {
                 Dezarhivez();
                 Application.Exit();
+                return;
 
             }
 
@@ -51,7 +53,7 @@ namespace VbDnld
                 Application.Exit();
             }
 
-            lbInstallVersion.Text += fisdnd.Replace(".EXE","");
+            lbInstallVersion.Text += Regex.Replace(fisdnd, @"\.EXE", "", RegexOptions.IgnoreCase);
         }
 
         private void Dezarhivez()

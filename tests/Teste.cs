@@ -110,6 +110,23 @@ namespace VbDnld.Teste
             var d = new DescNet(site.Adresa + "setup/versiune.txt", "");
             d.ShowDialog();
             Assert.Equal("2.0.1", d.PasString);
+            // where d:\HtmlString.txt cannot be written, the text still comes and the dialog closes
+            Directory.SetCurrentDirectory(Folder());
+            Directory.CreateDirectory(@"d:\HtmlString.txt");
+            d = new DescNet(site.Adresa + "setup/versiune.txt", "");
+            Assert.True(SeInchide(d));
+            Assert.Equal("2.0.1", d.PasString);
+        }
+
+        [Fact]
+        public void DescNetEsuatSeteazaPassDEsuat()
+        {
+            var d = new DescNet(site.Adresa + "setup/lipsa.EXE", Path.Combine(Folder(), "lipsa.EXE"));
+            Assert.True(SeInchide(d));
+            Assert.True(d.PassDEsuat);
+            d = new DescNet(site.Adresa + "setup/lipsa.txt", "");
+            Assert.True(SeInchide(d));
+            Assert.True(d.PassDEsuat);
         }
 
         [Fact]
@@ -132,6 +149,17 @@ namespace VbDnld.Teste
             Porneste("http://127.0.0.1:1/", "setup", "setup.sh", dst + "/", "extrag", "-", "F");
             Assert.True(File.Exists(Path.Combine(dst, "setup.sh.mark")));
             Assert.True(Asteapta(() => File.Exists(Path.Combine(dst, "files", "callelio.exe.mark"))));
+            // hidden, it only extracts: the setup is not downloaded again over the one that ran
+            File.WriteAllText(Path.Combine(site.Dosar, "setup", "setup.sh"), "de pe site");
+            Porneste(site.Adresa, "setup", "setup.sh", dst + "/", "extrag", "-", "T");
+            Assert.StartsWith("#!/bin/sh", File.ReadAllText(Path.Combine(dst, "setup.sh")));
+        }
+
+        // The dialog shown as a caller shows it; true once it has closed itself.
+        static bool SeInchide(Form f)
+        {
+            f.Show();
+            return Asteapta(() => { Application.DoEvents(); return f.IsDisposed; });
         }
 
         // A small executable shell script that leaves a mark beside itself.
