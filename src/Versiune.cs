@@ -19,17 +19,17 @@ namespace VbDnld
         private static string adrDestinatie = "";
         private static string Mod = "";
 
-        public Versiune(string ass,string fld,string fss,string dst,string uss,string pss,string whh)
+        public Versiune(string adresa,string folder,string fisier,string destinatie,string mod,string pasParam,string ascuns)
         {
             InitializeComponent();
             
-            AdresaSite = ass;
-            fldSite = fld;
-            fisdnd = fss;
-            adrDestinatie = dst;
-            Mod = uss;
+            AdresaSite = adresa;
+            fldSite = folder;
+            fisdnd = fisier;
+            adrDestinatie = destinatie;
+            Mod = mod;
 
-            whide = (whh == "T")? true : false;
+            whide = ascuns == "T";
             if (whide)
             {
                 this.Hide();
