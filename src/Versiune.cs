@@ -60,7 +60,6 @@ namespace VbDnld
         {
             try
             {
-                string fisDest = adrDestinatie + fisdnd;
                 Directory.SetCurrentDirectory(adrDestinatie);
                 Process p = Process.Start(fisdnd);
                 p.WaitForExit();
@@ -73,16 +72,16 @@ namespace VbDnld
 
             try
             {
-                string aAA = System.IO.Path.GetDirectoryName(adrDestinatie);
+                string dosarDestinatie = System.IO.Path.GetDirectoryName(adrDestinatie);
                 Directory.SetCurrentDirectory(adrDestinatie + "files");
-                Process p = Process.Start("callelio.exe");
+                Process.Start("callelio.exe");
 
                 Process[] pr = Process.GetProcessesByName("DnldXX");
                 foreach (var prs in pr)
                 {
-                    String dd = prs.MainModule.FileName.ToUpper();
-                    string ddd =  (aAA + "\\DnldXX.exe").ToUpper();
-                    if (dd == ddd)
+                    String fisierProces = prs.MainModule.FileName.ToUpper();
+                    string fisierDnld = (dosarDestinatie + "\\DnldXX.exe").ToUpper();
+                    if (fisierProces == fisierDnld)
                     {
                         prs.Kill();
                     }
